@@ -66,9 +66,9 @@ namespace App.RemoteGrid
             cbPaymentMethod.SelectedIndex = 0;
 
             tbMotherboard.Text = HardwareQuery.GetFirstSerialNumber();
-            tbGpu.Text = HardwareQuery.GetFirstCpuName();
-            tbCpu.Text = HardwareQuery.GetTotalCapacityGb();
-            tbRam.Text = HardwareQuery.GetFirstQueryValue();
+            tbGpu.Text = HardwareQuery.GetFirstQueryValue();
+            tbCpu.Text = HardwareQuery.GetFirstCpuName();
+            tbRam.Text = HardwareQuery.GetTotalCapacityGb();
 
             foreach (var module in HardwareQuery.ListMemoryModules())
                 tbPartNames.AppendText(module + Environment.NewLine);
