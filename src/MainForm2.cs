@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -21,7 +22,7 @@ namespace App.RemoteGrid
             {
                 try
                 {
-                    var url = "https://invoice-api.example/api/invoice/?serialId=" + serialId;
+                    var url = ConfigurationManager.AppSettings["InvoiceApi"] + "invoice/?serialId=" + serialId;
                     var response = await client.GetAsync(url);
                     response.EnsureSuccessStatusCode();
                     var body = await response.Content.ReadAsStringAsync();
@@ -105,7 +106,7 @@ namespace App.RemoteGrid
                 try
                 {
                     var content = new StringContent(json, Encoding.UTF8, "application/json");
-                    var r = await http.PostAsync("https://invoice-api.example/api/warranty/", content);
+                    var r = await http.PostAsync(ConfigurationManager.AppSettings["InvoiceApi"] + "warranty/", content);
 
                     if (r.IsSuccessStatusCode)
                     {
@@ -174,7 +175,7 @@ namespace App.RemoteGrid
                     try
                     {
                         var content = new StringContent(json, Encoding.UTF8, "application/json");
-                        var r = await http.PostAsync("https://invoice-api.example/api/invoice/", content);
+                        var r = await http.PostAsync(ConfigurationManager.AppSettings["InvoiceApi"] + "invoice/", content);
 
                         if (r.IsSuccessStatusCode)
                         {

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -56,7 +57,7 @@ namespace App.RemoteGrid
             string requestUrl;
             try
             {
-                requestUrl = "https://capi.sell.service24.pro/data/case_history/?limit=500" + url;
+                requestUrl = ConfigurationManager.AppSettings["CaseHistoryApi"] + "?limit=500" + url;
                 using (HttpClient client = new HttpClient())
                 {
                     HttpResponseMessage response;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using InvoiceServer;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -9,6 +10,12 @@ namespace App.RemoteGrid.Tests
 {
     public class MainForm2Tests
     {
+        // The invoice server stand-in, at the address of the tests' App.config.
+        static MainForm2Tests()
+        {
+            Server.Start(8791);
+        }
+
         // Property names as HardwareQuery hands them to WMI: Strings.mz passes them on as written.
         const string Name = "Hūɧͧѭ", Size = "WŪɸͤ", Cpu = "JŢɯͤ", Value = "", Gb = "#ŅɃ";
 
@@ -34,11 +41,19 @@ namespace App.RemoteGrid.Tests
         }
 
         [Fact]
-        public void Start_ShowsMainWindowWithTheMachinesHardware()
+        public void Start_ShowsMainWindowWithTheMachinesHardwareAndItsInvoice()
         {
             Inventory(Module(4294967296, "DIMM A", 4294967296, "Test CPU"), Module(12884901888, "DIMM B", 12884901888, "Other CPU"));
+            Server.Warranties["4294967296"] = new JObject
+            {
+                ["serialId"] = "4294967296", ["companyName"] = "Test Co", ["gpu"] = "G", ["cpu"] = "C", ["ram"] = "R", ["parts"] = "P", ["address"] = "A"
+            };
             using (var form = Start())
             {
+                Ui.Until(() => Ui.Find<TextBox>(form, "tbCompanyName").Text != "");
+                Assert.Equal(new[] { "Test Co", "4294967296", "G", "C", "R", "P", "A" },
+                    new[] { "tbCompanyName", "tbServerMotherboard", "tbServerGpu", "tbServerCpu", "tbServerRam", "tbServerParts", "tbAddress" }
+                        .Select(name => Ui.Find<TextBox>(form, name).Text));
                 var payment = Ui.Find<ListBox>(form, "cbPaymentMethod");
                 Assert.Equal(new[] { "نقدی", "چک", "کارت خوان" }, payment.Items.Cast<string>());
                 Assert.Equal(0, payment.SelectedIndex);
@@ -56,16 +71,42 @@ namespace App.RemoteGrid.Tests
         }
 
         [Fact]
-        public void Start_PropertyMissingFromInventory_LeavesItsBoxEmptyWithAnErrorBox()
+        public void Start_PropertyMissingFromInventoryAndUnknownSerial_ShowErrorBoxes()
         {
-            var module = Module(4294967296, "DIMM A", 4294967296, "Test CPU");
+            var module = Module(1073741824, "DIMM A", 1073741824, "Test CPU");
             module.Remove(Cpu);
             Inventory(module);
             using (var form = Start())
             {
+                Ui.Until(() => Ui.Boxes.Count == 2);
                 Assert.Equal("", Ui.Find<TextBox>(form, "tbCpu").Text);
-                Assert.Equal("4" + Gb, Ui.Find<TextBox>(form, "tbRam").Text);
-                Assert.Contains("Not found", Ui.Boxes);
+                Assert.Equal("1" + Gb, Ui.Find<TextBox>(form, "tbRam").Text);
+                Assert.Equal(new[] { "Not found", "پاسخ سرور: No invoice for serial 1073741824" }, Ui.Boxes);
+                Assert.Equal("", Ui.Find<TextBox>(form, "tbCompanyName").Text);
+            }
+        }
+
+        [Fact]
+        public void GenerateInvoice_RegistersTheFormsValues_AndShowsTheServersRefusal()
+        {
+            Inventory(Module(2147483648, "DIMM A", 2147483648, "Test CPU"));
+            using (var form = Start())
+            {
+                Ui.Until(() => Ui.Boxes.Count == 1);
+                Ui.Find<TextBox>(form, "tbCompanyName").Text = "Test Co";
+                Ui.Find<TextBox>(form, "tbAddress").Text = "Test Street";
+                Ui.Find<ListBox>(form, "cbPaymentMethod").SelectedIndex = 1;
+                var generate = Ui.Find<Button>(form, "btnGenerateInvoice");
+                Ui.Until(() => Ui.Boxes.Count == 2, generate.PerformClick);
+                Assert.Equal("فاکتور خرید با موفقیت ایجاد شد ✅", Ui.Boxes[1]);
+                var held = Server.Warranties["2147483648"];
+                Assert.Equal(new[] { "2147483648", "Test CPU", "2" + Gb, "DIMM A2" + Gb, "Test Street", "Test Co", "چک", "12" },
+                    new[] { "gpu", "cpu", "ram", "parts", "address", "companyName", "paymentMethod", "warrantyMonths" }
+                        .Select(field => ((string)held[field]).Trim()));
+
+                Ui.Find<TextBox>(form, "tbCompanyName").Text = "";
+                Ui.Until(() => Ui.Boxes.Count == 3, generate.PerformClick);
+                Assert.Equal("خطا: companyName is required", Ui.Boxes[2]);
             }
         }
     }

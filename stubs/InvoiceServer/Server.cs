@@ -1,0 +1,80 @@
+// Stand-in for the invoice server that MainForm2 calls (api/), which these machines can't reach.
+// It listens on 127.0.0.1 and the port given on its command line, holds what it is sent in memory
+// and prints each request it handles.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+namespace InvoiceServer
+{
+    public static class Server
+    {
+        // Purchase invoice registrations (POST api/warranty/) under their serialId.
+        public static readonly ConcurrentDictionary<string, JObject> Warranties = new ConcurrentDictionary<string, JObject>();
+
+        static void Main(string[] args)
+        {
+            Start(int.Parse(args[0]));
+            Console.WriteLine("Listening on http://127.0.0.1:" + args[0] + "/");
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public static void Start(int port)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new Thread(() => { while (true) Handle(listener.GetContext()); }) { IsBackground = true }.Start();
+        }
+
+        static void Handle(HttpListenerContext context)
+        {
+            var request = context.Request;
+            var body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+            Console.WriteLine(request.HttpMethod + " " + request.Url.PathAndQuery + " " + body);
+            var answer = Answer(request.HttpMethod + " " + request.Url.AbsolutePath, request.QueryString, body);
+            if (answer == null)
+            {
+                context.Response.StatusCode = 404;
+                answer = new JObject { ["message"] = "Not found" };
+            }
+            var bytes = Encoding.UTF8.GetBytes(answer.ToString());
+            context.Response.ContentType = "application/json; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        static JObject Answer(string route, NameValueCollection query, string body)
+        {
+            switch (route)
+            {
+                case "POST /api/warranty/": return Register(JObject.Parse(body));
+                case "GET /api/invoice/": return Invoice(query["serialId"]);
+                default: return null;
+            }
+        }
+
+        static JObject Register(JObject registration)
+        {
+            if (string.IsNullOrEmpty((string)registration["companyName"]))
+                return new JObject { ["message"] = "companyName is required" };
+            Warranties[(string)registration["serialId"]] = registration;
+            return new JObject { ["message"] = "Successfully registered" };
+        }
+
+        static JObject Invoice(string serialId)
+        {
+            if (serialId == null || !Warranties.TryGetValue(serialId, out var registration))
+                return new JObject { ["success"] = "false", ["message"] = "No invoice for serial " + serialId };
+            var data = new JObject { ["companyName"] = registration["companyName"], ["motherboard"] = serialId };
+            foreach (var field in new[] { "gpu", "cpu", "ram", "parts", "address" })
+                data[field] = registration[field];
+            return new JObject { ["success"] = "true", ["data"] = data };
+        }
+    }
+}
