@@ -52,11 +52,13 @@ namespace App.RemoteGrid
 
         void Form1_Load(object sender, EventArgs e)
         {
+            dgvItems.Columns.Add("model", "مدل");
             dgvItems.Columns.Add("cpu", "سی پی یو");
             dgvItems.Columns.Add("cpuprice", "قیمت سی پی یو");
+            dgvItems.Columns.Add("count", "تعداد");
             dgvItems.Columns.Add("motherboard", "مادربرد");
-            dgvItems.Columns.Add("gpu", "کارت گرافیک");
-            dgvItems.Columns.Add("ram", "رم");
+            dgvItems.Columns.Add("specsgpu", "کارت گرافیک");
+            dgvItems.Columns.Add("specsram", "رم");
 
             labelHeadline.Text += " " + System.DateTime.Now.Year;
             tbSellerName.Text = System.DateTime.Today.ToString("yyyy/MM/dd");

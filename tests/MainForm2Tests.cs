@@ -59,7 +59,7 @@ namespace App.RemoteGrid.Tests
                 Assert.Equal(0, payment.SelectedIndex);
                 Assert.EndsWith(" " + DateTime.Now.Year, form.Controls["label6"].Text);
                 Assert.Equal(DateTime.Today.ToString("yyyy/MM/dd"), Ui.Find<TextBox>(form, "tbSellerName").Text);
-                Assert.Equal(new[] { "cpu", "cpuprice", "motherboard", "gpu", "ram" },
+                Assert.Equal(new[] { "model", "cpu", "cpuprice", "count", "motherboard", "specsgpu", "specsram" },
                     Ui.Find<DataGridView>(form, "dgvItems").Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
 
                 Assert.Equal("4294967296", Ui.Find<TextBox>(form, "tbMotherboard").Text);
@@ -107,6 +107,38 @@ namespace App.RemoteGrid.Tests
                 Ui.Find<TextBox>(form, "tbCompanyName").Text = "";
                 Ui.Until(() => Ui.Boxes.Count == 3, generate.PerformClick);
                 Assert.Equal("خطا: companyName is required", Ui.Boxes[2]);
+            }
+        }
+
+        [Fact]
+        public void Items_TotalUp_AndSaveSendsCompleteRowsOnlyWithNumericTerms()
+        {
+            Inventory(Module(3221225472, "DIMM A", 3221225472, "Test CPU"));
+            using (var form = Start())
+            {
+                Ui.Until(() => Ui.Boxes.Count == 1);
+                var grid = Ui.Find<DataGridView>(form, "dgvItems");
+                foreach (var values in new[] { new[] { "M1", "i5", "1500", "2", "B460" }, new[] { "M2", "i7", "2000", "3", "Z490" }, new[] { null, "i3", "100", "1", "H410" } })
+                {
+                    var row = grid.Rows[grid.Rows.Add()];
+                    foreach (var (column, value) in new[] { "model", "cpu", "cpuprice", "count", "motherboard" }.Zip(values, (c, v) => (c, v)))
+                        row.Cells[column].Value = value;
+                }
+                Assert.Equal(9100m.ToString("N0"), Ui.Find<TextBox>(form, "tbTotal").Text);
+
+                var save = Ui.Find<Button>(form, "btnSaveInvoice");
+                Ui.Until(() => Ui.Boxes.Count == 2, save.PerformClick);
+                Assert.StartsWith("خطا در ساخت داده‌ها", Ui.Boxes[1]);
+                Assert.False(Server.Invoices.ContainsKey("3221225472"));
+
+                Ui.Find<TextBox>(form, "tbTerms").Text = "50000";
+                Ui.Until(() => Ui.Boxes.Count == 3, save.PerformClick);
+                Assert.Equal("فاکتور با موفقیت ایجاد شد\nInvoice created for serial 3221225472", Ui.Boxes[2]);
+                var items = Server.Invoices["3221225472"]["items"];
+                Assert.Equal(new[] { "M1 1500 2", "M2 2000 3" }, items.Select(item => $"{item["model"]} {(decimal)item["cpuprice"]} {item["count"]}"));
+
+                Ui.Until(() => Ui.Boxes.Count == 4, save.PerformClick);
+                Assert.Equal("فاکتور با موفقیت ویرایش شد ✅", Ui.Boxes[3]);
             }
         }
     }

@@ -17,6 +17,9 @@ namespace InvoiceServer
         // Purchase invoice registrations (POST api/warranty/) under their serialId.
         public static readonly ConcurrentDictionary<string, JObject> Warranties = new ConcurrentDictionary<string, JObject>();
 
+        // Saved invoices (POST api/invoice/) under their serialId.
+        public static readonly ConcurrentDictionary<string, JObject> Invoices = new ConcurrentDictionary<string, JObject>();
+
         static void Main(string[] args)
         {
             Start(int.Parse(args[0]));
@@ -55,6 +58,7 @@ namespace InvoiceServer
             {
                 case "POST /api/warranty/": return Register(JObject.Parse(body));
                 case "GET /api/invoice/": return Invoice(query["serialId"]);
+                case "POST /api/invoice/": return SaveInvoice(JObject.Parse(body));
                 default: return null;
             }
         }
@@ -75,6 +79,14 @@ namespace InvoiceServer
             foreach (var field in new[] { "gpu", "cpu", "ram", "parts", "address" })
                 data[field] = registration[field];
             return new JObject { ["success"] = "true", ["data"] = data };
+        }
+
+        static JObject SaveInvoice(JObject invoice)
+        {
+            var serialId = (string)invoice["serialId"];
+            var updated = Invoices.ContainsKey(serialId);
+            Invoices[serialId] = invoice;
+            return new JObject { ["message"] = updated ? "Successfully updated" : "Invoice created for serial " + serialId };
         }
     }
 }
