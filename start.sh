@@ -7,7 +7,7 @@ port=${PORT:-8790}
 out=src/bin/Debug/net48
 dotnet build stubs/InvoiceServer/InvoiceServer.csproj
 dotnet build src/App.RemoteGrid.csproj
-mono stubs/InvoiceServer/bin/Debug/net48/InvoiceServer.exe "$port" &
+mono stubs/InvoiceServer/bin/Debug/net48/InvoiceServer.exe "$port" stubs/cases.json &
 server=$!
 trap 'kill $server; cp src/App.config $out/App.RemoteGrid.exe.config' EXIT
 sed "s#https://[^/]*/#http://127.0.0.1:$port/#" src/App.config > $out/App.RemoteGrid.exe.config

@@ -57,7 +57,7 @@ namespace App.RemoteGrid
             string requestUrl;
             try
             {
-                requestUrl = ConfigurationManager.AppSettings["CaseHistoryApi"] + "?limit=500" + url;
+                requestUrl = ConfigurationManager.AppSettings["CaseHistoryApi"] + "?limit=500&serialId=" + url;
                 using (HttpClient client = new HttpClient())
                 {
                     HttpResponseMessage response;

@@ -10,10 +10,25 @@ namespace App.RemoteGrid.Tests
 {
     public class MainForm2Tests
     {
-        // The invoice server stand-in, at the address of the tests' App.config.
+        // The invoice server stand-in, at the address of the tests' App.config, with its service cases.
         static MainForm2Tests()
         {
-            Server.Start(8791);
+            var cases = Path.GetTempFileName();
+            File.WriteAllText(cases, new JArray(
+                Case("5368709120", "Ivanov", "Screen", new JObject { ["kind_name"] = "Monitor", ["name"] = "Dell", ["inventory_number"] = "101" },
+                    new JObject { ["kind_name"] = "Keyboard", ["name"] = "Logi", ["inventory_number"] = "102" }),
+                Case("9999999999", "Petrov", "Disk"),
+                Case("5368709120", "Ivanov", "Fan")).ToString());
+            Server.Start(8791, cases);
+        }
+
+        static JObject Case(string serialId, string client, string name, params JObject[] equipment)
+        {
+            return new JObject
+            {
+                ["serialId"] = serialId, ["client_name"] = client, ["equipment_kind_name"] = "PC", ["equipment_word"] = "Computer",
+                ["protocol_name"] = "Repair", ["case_name"] = name, ["closed_at"] = "2026-01-10", ["equipment_types_data"] = new JArray(equipment)
+            };
         }
 
         // Property names as HardwareQuery hands them to WMI: Strings.mz passes them on as written.
@@ -139,6 +154,48 @@ namespace App.RemoteGrid.Tests
 
                 Ui.Until(() => Ui.Boxes.Count == 4, save.PerformClick);
                 Assert.Equal("فاکتور با موفقیت ویرایش شد ✅", Ui.Boxes[3]);
+            }
+        }
+
+        // Clicks "مشاهده جزئیات"; once the details window has its rows (or none for 2 s), reads them and closes it.
+        static string[] Details(MainForm2 form)
+        {
+            string[] rows = null;
+            var opened = DateTime.MaxValue;
+            Ui.Until(() =>
+            {
+                var details = Application.OpenForms.OfType<MainForm3>().SingleOrDefault();
+                if (details == null) return false;
+                opened = opened < DateTime.Now ? opened : DateTime.Now;
+                var grid = Ui.Find<DataGridView>(details, "dataGridView");
+                if (grid.Rows.Count == 0 && DateTime.Now < opened.AddSeconds(2)) return false;
+                rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+                details.Close();
+                return true;
+            }, Ui.Find<Button>(form, "btnShowDetails").PerformClick);
+            return rows;
+        }
+
+        [Fact]
+        public void ShowDetails_ListsTheSerialsCases_AndWithoutSerialAsksNothing()
+        {
+            Inventory(Module(5368709120, "DIMM A", 5368709120, "Test CPU"));
+            using (var form = Start())
+            {
+                Ui.Until(() => Ui.Boxes.Count == 1);
+                Assert.Equal(new[]
+                {
+                    "Ivanov|PC|Computer|Repair|Screen|2026-01-10|Monitor Dell 101, Keyboard Logi 102",
+                    "Ivanov|PC|Computer|Repair|Fan|2026-01-10|"
+                }, Details(form));
+            }
+
+            Inventory(new JObject { [Value] = "", [Name] = "DIMM A", [Size] = 1073741824, [Cpu] = "Test CPU" });
+            using (var form = Start())
+            {
+                Ui.Until(() => Ui.Boxes.Count == 2);
+                Assert.Empty(Details(form));
+                Assert.Equal("Токен не найден. Сначала получите токен.", Ui.Boxes.Skip(2).Single());
             }
         }
     }

@@ -1,8 +1,10 @@
-// Stand-in for the invoice server that MainForm2 calls (api/), which these machines can't reach.
-// It listens on 127.0.0.1 and the port given on its command line, holds what it is sent in memory
-// and prints each request it handles.
+// Stand-in for the invoice server that MainForm2 calls (api/) and the case-history server that
+// MainForm3 calls (data/case_history/), which these machines can't reach. Started as
+// `InvoiceServer.exe PORT CASES.json`, it listens on 127.0.0.1 and PORT, holds what it is sent in memory,
+// reads the service cases from CASES.json and prints each request it handles.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
@@ -20,15 +22,19 @@ namespace InvoiceServer
         // Saved invoices (POST api/invoice/) under their serialId.
         public static readonly ConcurrentDictionary<string, JObject> Invoices = new ConcurrentDictionary<string, JObject>();
 
+        // Service cases, each with the serialId it belongs to.
+        static JArray cases;
+
         static void Main(string[] args)
         {
-            Start(int.Parse(args[0]));
+            Start(int.Parse(args[0]), args[1]);
             Console.WriteLine("Listening on http://127.0.0.1:" + args[0] + "/");
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static void Start(int port)
+        public static void Start(int port, string casesFile)
         {
+            cases = JArray.Parse(File.ReadAllText(casesFile));
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -59,6 +65,7 @@ namespace InvoiceServer
                 case "POST /api/warranty/": return Register(JObject.Parse(body));
                 case "GET /api/invoice/": return Invoice(query["serialId"]);
                 case "POST /api/invoice/": return SaveInvoice(JObject.Parse(body));
+                case "GET /data/case_history/": return CaseHistory(query["serialId"], query["limit"]);
                 default: return null;
             }
         }
@@ -87,6 +94,14 @@ namespace InvoiceServer
             var updated = Invoices.ContainsKey(serialId);
             Invoices[serialId] = invoice;
             return new JObject { ["message"] = updated ? "Successfully updated" : "Invoice created for serial " + serialId };
+        }
+
+        static JObject CaseHistory(string serialId, string limit)
+        {
+            if (string.IsNullOrEmpty(serialId))
+                return new JObject { ["status"] = "error", ["message"] = "serialId is required" };
+            var results = cases.Where(c => (string)c["serialId"] == serialId).Take(int.TryParse(limit, out var most) ? most : cases.Count);
+            return new JObject { ["status"] = "success", ["results"] = new JArray(results) };
         }
     }
 }
