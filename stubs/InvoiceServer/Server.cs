@@ -4,9 +4,9 @@
 // reads the service cases from CASES.json and prints each request it handles.
 using System;
 using System.Collections.Concurrent;
-using System.Linq;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
