@@ -166,7 +166,7 @@ namespace App.RemoteGrid.Tests
             {
                 var details = Application.OpenForms.OfType<MainForm3>().SingleOrDefault();
                 if (details == null) return false;
-                opened = opened < DateTime.Now ? opened : DateTime.Now;
+                if (opened == DateTime.MaxValue) opened = DateTime.Now;
                 var grid = Ui.Find<DataGridView>(details, "dataGridView");
                 if (grid.Rows.Count == 0 && DateTime.Now < opened.AddSeconds(2)) return false;
                 rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();

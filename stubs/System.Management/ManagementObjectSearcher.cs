@@ -38,25 +38,10 @@ namespace System.Management
             this.instances = instances;
         }
 
-        public ManagementObjectEnumerator GetEnumerator()
+        // Its enumerator is the list's own: disposable, with MoveNext() and Current, as HardwareQuery uses it.
+        public List<ManagementObject>.Enumerator GetEnumerator()
         {
-            return new ManagementObjectEnumerator(instances.GetEnumerator());
-        }
-
-        public class ManagementObjectEnumerator : IDisposable
-        {
-            List<ManagementObject>.Enumerator inner;
-
-            internal ManagementObjectEnumerator(List<ManagementObject>.Enumerator inner)
-            {
-                this.inner = inner;
-            }
-
-            public ManagementObject Current => inner.Current;
-
-            public bool MoveNext() => inner.MoveNext();
-
-            public void Dispose() => inner.Dispose();
+            return instances.GetEnumerator();
         }
     }
 
