@@ -51,6 +51,10 @@ namespace App.RemoteGrid {
         TextBox tbServerMotherboard;
         TextBox tbTotal;
         Label labelTotal;
+        TextBox tbDeliverCost;
+        TextBox tbAddCost;
+        Label labelDeliverCost;
+        Label labelAddCost;
         Label labelSubheadline;
 
         protected override void Dispose(bool disposing) {
@@ -109,6 +113,10 @@ namespace App.RemoteGrid {
             tbServerParts = new TextBox();
             tbTotal = new TextBox();
             labelTotal = new Label();
+            tbDeliverCost = new TextBox();
+            tbAddCost = new TextBox();
+            labelDeliverCost = new Label();
+            labelAddCost = new Label();
             labelSubheadline = new Label();
             gbCompanyInfo.SuspendLayout();
             gbOrderInfo.SuspendLayout();
@@ -299,6 +307,10 @@ namespace App.RemoteGrid {
             //
             gbOrderInfo.Controls.Add(tbTotal);
             gbOrderInfo.Controls.Add(labelTotal);
+            gbOrderInfo.Controls.Add(tbDeliverCost);
+            gbOrderInfo.Controls.Add(tbAddCost);
+            gbOrderInfo.Controls.Add(labelDeliverCost);
+            gbOrderInfo.Controls.Add(labelAddCost);
             gbOrderInfo.Controls.Add(dgvItems);
             gbOrderInfo.Controls.Add(tbTerms);
             gbOrderInfo.Controls.Add(tbSellerMessage);
@@ -597,6 +609,42 @@ namespace App.RemoteGrid {
             labelTotal.Size = new Size(64, 13);
             labelTotal.TabIndex = 3;
             labelTotal.Text = "مبلغ کل:";
+            //
+            // tbDeliverCost
+            //
+            tbDeliverCost.Location = new Point(305, 444);
+            tbDeliverCost.Name = "tbDeliverCost";
+            tbDeliverCost.Size = new Size(56, 20);
+            tbDeliverCost.TabIndex = 5;
+            tbDeliverCost.Text = "0";
+            //
+            // tbAddCost
+            //
+            tbAddCost.Location = new Point(305, 469);
+            tbAddCost.Name = "tbAddCost";
+            tbAddCost.Size = new Size(56, 20);
+            tbAddCost.TabIndex = 6;
+            tbAddCost.Text = "0";
+            //
+            // labelDeliverCost
+            //
+            labelDeliverCost.AutoSize = true;
+            labelDeliverCost.ForeColor = Color.White;
+            labelDeliverCost.Location = new Point(240, 447);
+            labelDeliverCost.Name = "labelDeliverCost";
+            labelDeliverCost.Size = new Size(62, 13);
+            labelDeliverCost.TabIndex = 3;
+            labelDeliverCost.Text = "هزینه ارسال:";
+            //
+            // labelAddCost
+            //
+            labelAddCost.AutoSize = true;
+            labelAddCost.ForeColor = Color.White;
+            labelAddCost.Location = new Point(240, 472);
+            labelAddCost.Name = "labelAddCost";
+            labelAddCost.Size = new Size(62, 13);
+            labelAddCost.TabIndex = 3;
+            labelAddCost.Text = "هزینه اضافی:";
             //
             // labelSubheadline
             //

@@ -141,8 +141,8 @@ namespace App.RemoteGrid
                 var sellerName = tbSellerAddress.Text;
                 var sellerAddress = tbSellerMessage.Text;
 
-                var deliverCost = decimal.Parse(tbTerms.Text);
-                var addCost = decimal.Parse(tbTerms.Text);
+                var deliverCost = decimal.Parse(tbDeliverCost.Text);
+                var addCost = decimal.Parse(tbAddCost.Text);
                 var items = new List<object>();
                 foreach (DataGridViewRow row in dgvItems.Rows)
                 {

@@ -126,7 +126,7 @@ namespace App.RemoteGrid.Tests
         }
 
         [Fact]
-        public void Items_TotalUp_AndSaveSendsCompleteRowsOnlyWithNumericTerms()
+        public void Items_TotalUp_AndSaveSendsCompleteRowsAndBothCostsOnlyWhenNumeric()
         {
             Inventory(Module(3221225472, "DIMM A", 3221225472, "Test CPU"));
             using (var form = Start())
@@ -142,15 +142,19 @@ namespace App.RemoteGrid.Tests
                 Assert.Equal(9100m.ToString("N0"), Ui.Find<TextBox>(form, "tbTotal").Text);
 
                 var save = Ui.Find<Button>(form, "btnSaveInvoice");
+                Ui.Find<TextBox>(form, "tbDeliverCost").Text = "free";
                 Ui.Until(() => Ui.Boxes.Count == 2, save.PerformClick);
                 Assert.StartsWith("خطا در ساخت داده‌ها", Ui.Boxes[1]);
                 Assert.False(Server.Invoices.ContainsKey("3221225472"));
 
-                Ui.Find<TextBox>(form, "tbTerms").Text = "50000";
+                // Each cost from its own box; the terms box keeps its text.
+                Ui.Find<TextBox>(form, "tbDeliverCost").Text = "50000";
+                Ui.Find<TextBox>(form, "tbAddCost").Text = "7000";
                 Ui.Until(() => Ui.Boxes.Count == 3, save.PerformClick);
                 Assert.Equal("فاکتور با موفقیت ایجاد شد\nInvoice created for serial 3221225472", Ui.Boxes[2]);
-                var items = Server.Invoices["3221225472"]["items"];
-                Assert.Equal(new[] { "M1 1500 2", "M2 2000 3" }, items.Select(item => $"{item["model"]} {(decimal)item["cpuprice"]} {item["count"]}"));
+                var invoice = Server.Invoices["3221225472"];
+                Assert.Equal(new[] { 50000m, 7000m }, new[] { (decimal)invoice["deliverCost"], (decimal)invoice["addCost"] });
+                Assert.Equal(new[] { "M1 1500 2", "M2 2000 3" }, invoice["items"].Select(item => $"{item["model"]} {(decimal)item["cpuprice"]} {item["count"]}"));
 
                 Ui.Until(() => Ui.Boxes.Count == 4, save.PerformClick);
                 Assert.Equal("فاکتور با موفقیت ویرایش شد ✅", Ui.Boxes[3]);
