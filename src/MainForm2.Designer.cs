@@ -225,12 +225,12 @@ namespace App.RemoteGrid {
             gbCompanyInfo.TabStop = false;
             gbCompanyInfo.Text = "مشخصات شرکت / فروشگاه:";
             //
-            // label6
+            // labelCompanyName
             //
             labelCompanyName.AutoSize = true;
             labelCompanyName.ForeColor = Color.White;
             labelCompanyName.Location = new Point(6, 22);
-            labelCompanyName.Name = "label6";
+            labelCompanyName.Name = "labelCompanyName";
             labelCompanyName.Size = new Size(108, 13);
             labelCompanyName.TabIndex = 4;
             labelCompanyName.Text = "نام شرکت / فروشگاه :";
@@ -243,62 +243,62 @@ namespace App.RemoteGrid {
             cbPaymentMethod.Size = new Size(176, 30);
             cbPaymentMethod.TabIndex = 2;
             //
-            // label5
+            // labelAddress
             //
             labelAddress.AutoSize = true;
             labelAddress.ForeColor = Color.White;
             labelAddress.Location = new Point(6, 58);
-            labelAddress.Name = "label5";
+            labelAddress.Name = "labelAddress";
             labelAddress.Size = new Size(102, 13);
             labelAddress.TabIndex = 3;
             labelAddress.Text = "آدرس شرکت / فروشگاه :";
             //
-            // label1
+            // labelParts
             //
             labelParts.AutoSize = true;
             labelParts.ForeColor = Color.White;
             labelParts.Location = new Point(18, 251);
-            labelParts.Name = "label1";
+            labelParts.Name = "labelParts";
             labelParts.Size = new Size(31, 13);
             labelParts.TabIndex = 1;
             labelParts.Text = "قطعات:";
             //
-            // label2
+            // labelRam
             //
             labelRam.AutoSize = true;
             labelRam.ForeColor = Color.White;
             labelRam.Location = new Point(18, 222);
-            labelRam.Name = "label2";
+            labelRam.Name = "labelRam";
             labelRam.Size = new Size(22, 13);
             labelRam.TabIndex = 1;
             labelRam.Text = "رم :";
             //
-            // label3
+            // labelGpu
             //
             labelGpu.AutoSize = true;
             labelGpu.ForeColor = Color.White;
             labelGpu.Location = new Point(18, 196);
-            labelGpu.Name = "label3";
+            labelGpu.Name = "labelGpu";
             labelGpu.Size = new Size(29, 13);
             labelGpu.TabIndex = 1;
             labelGpu.Text = "کارت گرافیک:";
             //
-            // label4
+            // labelCpu
             //
             labelCpu.AutoSize = true;
             labelCpu.ForeColor = Color.White;
             labelCpu.Location = new Point(18, 174);
-            labelCpu.Name = "label4";
+            labelCpu.Name = "labelCpu";
             labelCpu.Size = new Size(29, 13);
             labelCpu.TabIndex = 1;
             labelCpu.Text = "سی پی یو :";
             //
-            // label3
+            // labelMotherboard
             //
             labelMotherboard.AutoSize = true;
             labelMotherboard.ForeColor = Color.White;
             labelMotherboard.Location = new Point(18, 141);
-            labelMotherboard.Name = "label3";
+            labelMotherboard.Name = "labelMotherboard";
             labelMotherboard.Size = new Size(73, 13);
             labelMotherboard.TabIndex = 1;
             labelMotherboard.Text = "مادربرد/سیستم:";
@@ -372,12 +372,12 @@ namespace App.RemoteGrid {
             btnSaveInvoice.UseVisualStyleBackColor = true;
             btnSaveInvoice.Click += btnSaveInvoice_Click;
             //
-            // label7
+            // labelTerms
             //
             labelTerms.AutoSize = true;
             labelTerms.ForeColor = Color.White;
             labelTerms.Location = new Point(19, 345);
-            labelTerms.Name = "label7";
+            labelTerms.Name = "labelTerms";
             labelTerms.Size = new Size(100, 13);
             labelTerms.TabIndex = 0;
             labelTerms.Text = "قوانین و مقررات کسب:";
@@ -392,11 +392,11 @@ namespace App.RemoteGrid {
             labelSellerAddress.TabIndex = 0;
             labelSellerAddress.Text = "آدرس محل فعالیت کسب و کار خود:";
             //
-            // label8
+            // labelSpacer
             //
             labelSpacer.AutoSize = true;
             labelSpacer.Location = new Point(19, 129);
-            labelSpacer.Name = "label8";
+            labelSpacer.Name = "labelSpacer";
             labelSpacer.Size = new Size(0, 13);
             labelSpacer.TabIndex = 0;
             //
@@ -417,13 +417,13 @@ namespace App.RemoteGrid {
             labelSellerName.TabIndex = 0;
             labelSellerName.Text = "نام فروشگاه/ نام کسب:";
             //
-            // label6
+            // labelHeadline
             //
             labelHeadline.AutoSize = true;
             labelHeadline.Font = new Font("Times New Roman", 15.75f, (FontStyle.Bold | FontStyle.Italic), GraphicsUnit.Point, 0);
             labelHeadline.ForeColor = Color.FromArgb(0, 192, 0);
             labelHeadline.Location = new Point(253, 9);
-            labelHeadline.Name = "label6";
+            labelHeadline.Name = "labelHeadline";
             labelHeadline.Size = new Size(557, 25);
             labelHeadline.TabIndex = 5;
             labelHeadline.Text = "منشا صدور فاکتور خرید کالا و خدمت فقط سیستم های کامپیوتر کامل و یا مادربرد می باشد";
@@ -657,7 +657,7 @@ namespace App.RemoteGrid {
             labelSubheadline.TabIndex = 13;
             labelSubheadline.Text = "مشخصات سیستم به صورت خودکار خوانده می شود";
             //
-            // Form1
+            // MainForm2
             //
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
@@ -675,10 +675,10 @@ namespace App.RemoteGrid {
             Controls.Add(gbOrderInfo);
             Controls.Add(gbCompanyInfo);
             MinimizeBox = false;
-            Name = "Form1";
+            Name = "MainForm2";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "خرید فاکتور سیستم | سایت نمونه";
-            Load += Form1_Load;
+            Load += MainForm2_Load;
             gbCompanyInfo.ResumeLayout(false);
             gbCompanyInfo.PerformLayout();
             gbOrderInfo.ResumeLayout(false);

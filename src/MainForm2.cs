@@ -50,7 +50,7 @@ namespace App.RemoteGrid
             }
         }
 
-        void Form1_Load(object sender, EventArgs e)
+        void MainForm2_Load(object sender, EventArgs e)
         {
             dgvItems.Columns.Add("model", "مدل");
             dgvItems.Columns.Add("cpu", "سی پی یو");

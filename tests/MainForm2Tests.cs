@@ -72,7 +72,7 @@ namespace App.RemoteGrid.Tests
                 var payment = Ui.Find<ListBox>(form, "cbPaymentMethod");
                 Assert.Equal(new[] { "نقدی", "چک", "کارت خوان" }, payment.Items.Cast<string>());
                 Assert.Equal(0, payment.SelectedIndex);
-                Assert.EndsWith(" " + DateTime.Now.Year, form.Controls["label6"].Text);
+                Assert.EndsWith(" " + DateTime.Now.Year, Ui.Find<Label>(form, "labelHeadline").Text);
                 Assert.Equal(DateTime.Today.ToString("yyyy/MM/dd"), Ui.Find<TextBox>(form, "tbSellerName").Text);
                 Assert.Equal(new[] { "model", "cpu", "cpuprice", "count", "motherboard", "specsgpu", "specsram" },
                     Ui.Find<DataGridView>(form, "dgvItems").Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
