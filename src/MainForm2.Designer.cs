@@ -23,7 +23,7 @@ namespace App.RemoteGrid {
         Label labelAddress;
         Label labelCompanyName;
         Label labelHeadline;
-        ListBox cbPaymentMethod;
+        ListBox lbPaymentMethod;
         TextBox tbSellerAddress;
         Label labelSpacer;
         TextBox tbSellerName;
@@ -77,7 +77,7 @@ namespace App.RemoteGrid {
             tbCompanyName = new TextBox();
             gbCompanyInfo = new GroupBox();
             labelCompanyName = new Label();
-            cbPaymentMethod = new ListBox();
+            lbPaymentMethod = new ListBox();
             labelAddress = new Label();
             labelParts = new Label();
             labelRam = new Label();
@@ -202,7 +202,7 @@ namespace App.RemoteGrid {
             gbCompanyInfo.Controls.Add(tbServerCpu);
             gbCompanyInfo.Controls.Add(tbServerMotherboard);
             gbCompanyInfo.Controls.Add(labelCompanyName);
-            gbCompanyInfo.Controls.Add(cbPaymentMethod);
+            gbCompanyInfo.Controls.Add(lbPaymentMethod);
             gbCompanyInfo.Controls.Add(labelAddress);
             gbCompanyInfo.Controls.Add(btnGenerateInvoice);
             gbCompanyInfo.Controls.Add(labelParts);
@@ -235,13 +235,13 @@ namespace App.RemoteGrid {
             labelCompanyName.TabIndex = 4;
             labelCompanyName.Text = "نام شرکت / فروشگاه :";
             //
-            // cbPaymentMethod
+            // lbPaymentMethod
             //
-            cbPaymentMethod.FormattingEnabled = true;
-            cbPaymentMethod.Location = new Point(114, 329);
-            cbPaymentMethod.Name = "cbPaymentMethod";
-            cbPaymentMethod.Size = new Size(176, 30);
-            cbPaymentMethod.TabIndex = 2;
+            lbPaymentMethod.FormattingEnabled = true;
+            lbPaymentMethod.Location = new Point(114, 329);
+            lbPaymentMethod.Name = "lbPaymentMethod";
+            lbPaymentMethod.Size = new Size(176, 30);
+            lbPaymentMethod.TabIndex = 2;
             //
             // labelAddress
             //

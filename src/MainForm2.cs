@@ -63,10 +63,10 @@ namespace App.RemoteGrid
             labelHeadline.Text += " " + System.DateTime.Now.Year;
             tbSellerName.Text = System.DateTime.Today.ToString("yyyy/MM/dd");
 
-            cbPaymentMethod.Items.Add("نقدی");
-            cbPaymentMethod.Items.Add("چک");
-            cbPaymentMethod.Items.Add("کارت خوان");
-            cbPaymentMethod.SelectedIndex = 0;
+            lbPaymentMethod.Items.Add("نقدی");
+            lbPaymentMethod.Items.Add("چک");
+            lbPaymentMethod.Items.Add("کارت خوان");
+            lbPaymentMethod.SelectedIndex = 0;
 
             tbMotherboard.Text = HardwareQuery.GetFirstSerialNumber();
             tbGpu.Text = HardwareQuery.GetFirstQueryValue();
@@ -87,7 +87,7 @@ namespace App.RemoteGrid
             var ram = tbRam.Text;
             var parts = tbPartNames.Text;
             var address = tbAddress.Text;
-            var paymentMethod = cbPaymentMethod.SelectedItem.ToString();
+            var paymentMethod = lbPaymentMethod.SelectedItem.ToString();
 
             var json = JsonConvert.SerializeObject(new
             {

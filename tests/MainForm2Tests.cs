@@ -69,7 +69,7 @@ namespace App.RemoteGrid.Tests
                 Assert.Equal(new[] { "Test Co", "4294967296", "G", "C", "R", "P", "A" },
                     new[] { "tbCompanyName", "tbServerMotherboard", "tbServerGpu", "tbServerCpu", "tbServerRam", "tbServerParts", "tbAddress" }
                         .Select(name => Ui.Find<TextBox>(form, name).Text));
-                var payment = Ui.Find<ListBox>(form, "cbPaymentMethod");
+                var payment = Ui.Find<ListBox>(form, "lbPaymentMethod");
                 Assert.Equal(new[] { "نقدی", "چک", "کارت خوان" }, payment.Items.Cast<string>());
                 Assert.Equal(0, payment.SelectedIndex);
                 Assert.EndsWith(" " + DateTime.Now.Year, Ui.Find<Label>(form, "labelHeadline").Text);
@@ -110,7 +110,7 @@ namespace App.RemoteGrid.Tests
                 Ui.Until(() => Ui.Boxes.Count == 1);
                 Ui.Find<TextBox>(form, "tbCompanyName").Text = "Test Co";
                 Ui.Find<TextBox>(form, "tbAddress").Text = "Test Street";
-                Ui.Find<ListBox>(form, "cbPaymentMethod").SelectedIndex = 1;
+                Ui.Find<ListBox>(form, "lbPaymentMethod").SelectedIndex = 1;
                 var generate = Ui.Find<Button>(form, "btnGenerateInvoice");
                 Ui.Until(() => Ui.Boxes.Count == 2, generate.PerformClick);
                 Assert.Equal("فاکتور خرید با موفقیت ایجاد شد ✅", Ui.Boxes[1]);
