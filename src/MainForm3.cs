@@ -11,7 +11,7 @@ namespace App.RemoteGrid
 {
     public class MainForm3 : Form
     {
-        public string Url;
+        public string SerialId;
         private System.ComponentModel.IContainer components;
         private DataGridView dataGridView;
 
@@ -40,11 +40,10 @@ namespace App.RemoteGrid
         private async void MainForm3_Load(object sender, EventArgs e)
         {
             SetupColumns();
-            Url = HardwareQuery.GetFirstSerialNumber();
-            bool hasUrl = !string.IsNullOrEmpty(Url);
-            if (hasUrl)
+            SerialId = HardwareQuery.GetFirstSerialNumber();
+            if (!string.IsNullOrEmpty(SerialId))
             {
-                FetchJsonAsync(Url);
+                FetchJsonAsync(SerialId);
             }
             else
             {
@@ -52,21 +51,17 @@ namespace App.RemoteGrid
             }
         }
 
-        private async Task FetchJsonAsync(string url)
+        private async Task FetchJsonAsync(string serialId)
         {
-            string requestUrl;
             try
             {
-                requestUrl = ConfigurationManager.AppSettings["CaseHistoryApi"] + "?limit=500&serialId=" + url;
+                string requestUrl = ConfigurationManager.AppSettings["CaseHistoryApi"] + "?limit=500&serialId=" + serialId;
                 using (HttpClient client = new HttpClient())
                 {
-                    HttpResponseMessage response;
-                    response = await client.GetAsync(requestUrl);
+                    HttpResponseMessage response = await client.GetAsync(requestUrl);
                     response.EnsureSuccessStatusCode();
-                    string json;
-                    json = await response.Content.ReadAsStringAsync();
-                    dynamic data;
-                    data = JsonConvert.DeserializeObject(json);
+                    string json = await response.Content.ReadAsStringAsync();
+                    dynamic data = JsonConvert.DeserializeObject(json);
                     if (data.status == "success")
                     {
                         dataGridView.Rows.Clear();
