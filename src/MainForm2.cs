@@ -60,8 +60,8 @@ namespace App.RemoteGrid
             dgvItems.Columns.Add("specsgpu", "کارت گرافیک");
             dgvItems.Columns.Add("specsram", "رم");
 
-            labelHeadline.Text += " " + System.DateTime.Now.Year;
-            tbSellerName.Text = System.DateTime.Today.ToString("yyyy/MM/dd");
+            labelHeadline.Text += " " + DateTime.Now.Year;
+            tbSellerName.Text = DateTime.Today.ToString("yyyy/MM/dd");
 
             lbPaymentMethod.Items.Add("نقدی");
             lbPaymentMethod.Items.Add("چک");
